@@ -21,7 +21,7 @@ public class Log
     /// <summary>
     /// Values are plain sequential numbers, not bit flags.
     /// </summary>
-    public enum LogLevels { Information, Debug, Success, Warning, Error, FatalError };
+    public enum LogLevels { Information, Debug, Success, Warning, Error, FatalError, All };
 
     static LogInstance logInstance = new LogInstance();
 

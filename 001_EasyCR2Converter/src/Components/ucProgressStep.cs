@@ -170,7 +170,7 @@ namespace EasyCR2Converter.Components
                 }
                 catch (Exception ex)
                 {
-                    CommonLibrary.BaseClasses.Log.Write(ex, CommonLibrary.BaseClasses.Log.LogLevels.Error);
+                    Log.Write(ex, Log.LogLevels.Error);
                     tmpfile.Status = ex.Message;
                     tmpfile.ImgIndex = 1;
                 }
@@ -345,7 +345,7 @@ namespace EasyCR2Converter.Components
                 }
                 catch (Exception e)
                 {
-                    CommonLibrary.BaseClasses.Log.Write(e);
+                    Log.Write(e);
                     file.Status = e.Message;
                     file.ImgIndex = 1;
                 }
