@@ -47,7 +47,7 @@ public class Constants
     /// Address is mutable and is read on every property access, so changing it redirects every page
     /// and Email.
     /// </summary>
-    public static string Address = "zalnetec.com";
+    public static string Address = System.Configuration.ConfigurationManager.AppSettings["SiteAddress"] ?? "zalnetec.com";
     public static string FirmNameShort = "ZalneTec";
     public static string FirmNameLong = "ZalneTec";
     public static string Email { get { return "support@" + Address.Replace("www.", ""); } }
