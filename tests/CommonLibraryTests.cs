@@ -57,7 +57,7 @@ namespace Tests
             }
             Assert.True(BaseSettings<CommonSettings>.GetSettings().FormSavePositionSize);
 
-            using (SettingsForm form = new SettingsForm(null))
+            using (SettingsForm form = new SettingsForm(typeof(ucCommonSettings)))
             {
                 form.Show();
                 Assert.True(TestEnvironment.Find<CheckBox>(form, "cbSavePositionSize").Checked);
@@ -136,11 +136,43 @@ namespace Tests
         }
 
         [Fact]
-        public void TrialNoticeStaysOffWithinTheTrial()
+        public void TrialNoticeShowsOnlyOnceTheTrialIsOver()
         {
-            Assert.False(Limitation.GetInstance().TrialExpired(new Bitmap(16, 16), 0));
+            Bitmap image = new Bitmap(16, 16);
+            Assert.False(Limitation.GetInstance().TrialExpired(image, 0));
             Assert.True(Limitation.GetInstance().TrialDaysLeft(0) > 0);
             Assert.DoesNotContain(Application.OpenForms.Cast<Form>(), f => f is TrialForm);
+
+            LicenseSettings licence = BaseSettings<LicenseSettings>.GetSettings();
+            DateTime start = licence.TrialStart;
+            Image shown = null;
+            using (Timer closer = new Timer { Interval = 50 })
+            {
+                // Closes the notice, as the user does.
+                closer.Tick += delegate
+                {
+                    TrialForm notice = Application.OpenForms.OfType<TrialForm>().FirstOrDefault();
+                    if (notice != null)
+                    {
+                        shown = TestEnvironment.Find<PictureBox>(notice, "pbImage").Image;
+                        notice.Close();
+                    }
+                };
+                closer.Start();
+                try
+                {
+                    licence.TrialStart = DateTime.Now.AddDays(-31);
+                    Assert.True(Limitation.GetInstance().TrialExpired(image, 0));
+                    Assert.Same(image, shown);
+                    // A clock set back before the trial's start does not restart it.
+                    licence.TrialStart = DateTime.Now.AddDays(1);
+                    Assert.True(Limitation.GetInstance().TrialExpired(image, 0));
+                }
+                finally
+                {
+                    licence.TrialStart = start;
+                }
+            }
         }
     }
 

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using CommonLibrary.BaseClasses;
 using CommonLibrary.BaseForms;
@@ -19,43 +18,6 @@ namespace Tests
             TestEnvironment.Prepare();
         }
 
-        /// <summary>
-        /// A wizard window showing the step, with a finish step after it.
-        /// </summary>
-        private static BaseWizardForm ShowInWizard(ucStep step)
-        {
-            BaseWizardForm form = new BaseWizardForm();
-            step.NextStep = typeof(ucFinishStep);
-            form.Wizard.AddStep(step);
-            form.Wizard.AddStep(new ucFinishStep());
-            form.Show();
-            return form;
-        }
-
-        /// <summary>
-        /// A click on a link label, as the user makes it.
-        /// </summary>
-        public static void Click(Control control)
-        {
-            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
-        }
-
-        /// <summary>
-        /// Opens the explorer tree down to the folder and checks it.
-        /// </summary>
-        public static TreeNode CheckFolder(Control step, string folder)
-        {
-            TreeView tree = TestEnvironment.Find<TreeView>(step, "tvExplorer");
-            TreeNode node = tree.Nodes.OfType<MyNode>().First(n => n.Key == Path.GetPathRoot(folder));
-            foreach (string name in folder.Substring(Path.GetPathRoot(folder).Length).Split(Path.DirectorySeparatorChar))
-            {
-                node.Expand();
-                node = node.Nodes.OfType<MyNode>().First(n => n.Text == name);
-            }
-            node.Checked = true;
-            return node;
-        }
-
         [Fact]
         public void ExplorerStepHandsOnTheCheckedFolderFilesThatMatchTheMask()
         {
@@ -66,9 +28,9 @@ namespace Tests
             File.WriteAllText(Path.Combine(folder, "c.txt"), "c");
             ucExplorerStep<FileRecordBase> step = new ucExplorerStep<FileRecordBase>(true, false, "*.orf", false);
 
-            using (BaseWizardForm form = ShowInWizard(step))
+            using (BaseWizardForm form = TestEnvironment.ShowInWizard(step))
             {
-                TreeNode folderNode = CheckFolder(step, folder);
+                TreeNode folderNode = TestEnvironment.CheckFolder(step, folder);
                 folderNode.Expand();
                 Assert.Equal(new[] { "a.orf", "b.orf" }, folderNode.Nodes.Cast<TreeNode>().Select(n => n.Text));
                 TestEnvironment.Find<Button>(form, "btnNext").PerformClick();
@@ -84,7 +46,7 @@ namespace Tests
         {
             BaseSettings<TargetFolderSettings>.GetSettings().SaveInTarget = false;
             ucTargetFolderStep step = new ucTargetFolderStep(true, false);
-            using (BaseWizardForm form = ShowInWizard(step))
+            using (BaseWizardForm form = TestEnvironment.ShowInWizard(step))
             {
                 TestEnvironment.Find<TextBox>(step, "tbTargetFolder").Text = TestEnvironment.ConfigFolder;
                 TestEnvironment.Find<RadioButton>(step, "rbSaveInTarget").Checked = true;
@@ -104,7 +66,7 @@ namespace Tests
             step.TargetFolder = TestEnvironment.ConfigFolder;
 
             Assert.Equal(TestEnvironment.ConfigFolder, TestEnvironment.Find<ucLinkLabel>(step, "llTargetFolder").Text);
-            Click(TestEnvironment.Find<ucLinkLabel>(step, "llStartAgain"));
+            TestEnvironment.Click(TestEnvironment.Find<ucLinkLabel>(step, "llStartAgain"));
             Assert.Equal(1, raised);
         }
     }
