@@ -57,9 +57,9 @@ namespace CommonLibrary.Forms
             tbKey.Size = new Size(399, 120);
             tbKey.TabIndex = 0;
             // btnRegister
-            btnRegister.Location = new Point(229, 166);
+            btnRegister.Location = new Point(197, 166);
             btnRegister.Name = "btnRegister";
-            btnRegister.Size = new Size(88, 23);
+            btnRegister.Size = new Size(120, 23);
             btnRegister.TabIndex = 1;
             btnRegister.Text = "&Register";
             btnRegister.UseVisualStyleBackColor = true;
