@@ -4,9 +4,11 @@ using System.Linq;
 using System.Windows.Forms;
 using CommonLibrary.BaseClasses;
 using CommonLibrary.BaseForms;
+using CommonLibrary.Classes;
 using CommonLibrary.Components;
 using CommonLibrary.Components.Explorer;
 using CommonLibrary.Components.Steps;
+using CommonLibrary.Rss;
 using Xunit;
 
 namespace Tests
@@ -16,6 +18,43 @@ namespace Tests
         public StepTests()
         {
             TestEnvironment.Prepare();
+        }
+
+        [Fact]
+        public void WelcomeStepShowsThePlaceholderNewsWhenTheFeedCannotBeHad()
+        {
+            using (ucWelcomeStep step = new ucWelcomeStep())
+            {
+                Assert.Equal("Welcome to " + ProgrammInfo.Instance.Title, step.StepTitle);
+                Control news = TestEnvironment.Find<Control>(step, "pnlRssContainer");
+                RssItem placeholder = (RssItem)news.Controls.Cast<Control>().Single().Tag;
+                Assert.Equal("http://127.0.0.1:9/en/", placeholder.Link);
+            }
+        }
+
+        [Fact]
+        public void RegistrationStepShowsTheStateOfTheTrial()
+        {
+            using (ucRegistrationStep step = new ucRegistrationStep())
+            {
+                // The trial has begun with the first registration step.
+                LicenseSettings licence = BaseSettings<LicenseSettings>.GetSettings();
+                DateTime start = licence.TrialStart;
+                Label state = TestEnvironment.Find<Label>(step, "lblState");
+                try
+                {
+                    licence.TrialStart = DateTime.Now.AddDays(-20).AddHours(-1);
+                    step.ShowStep();
+                    Assert.Equal("This copy is not registered. Days of the trial left: 10.", state.Text);
+                    licence.TrialStart = DateTime.Now.AddDays(-31);
+                    step.ShowStep();
+                    Assert.Equal("This copy is not registered, and its trial period is over.", state.Text);
+                }
+                finally
+                {
+                    licence.TrialStart = start;
+                }
+            }
         }
 
         [Fact]

@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using CommonLibrary.BaseForms;
 using CommonLibrary.Components.Explorer;
@@ -30,8 +31,13 @@ namespace Tests
             Constants.Address = "127.0.0.1:9";
         }
 
+        /// <summary>
+        /// Called by each test class: its test then runs as on the program's UI thread, where a
+        /// background worker reports back through the window messages, not on the thread pool.
+        /// </summary>
         public static void Prepare()
         {
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
         }
 
         /// <summary>
@@ -88,7 +94,7 @@ namespace Tests
             while (!condition() && watch.Elapsed.TotalSeconds < 30)
             {
                 Application.DoEvents();
-                System.Threading.Thread.Sleep(10);
+                Thread.Sleep(10);
             }
             Assert.True(condition());
         }

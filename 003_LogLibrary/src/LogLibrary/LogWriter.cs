@@ -25,8 +25,8 @@ namespace LogLibrary
         private Thread LogThread { get { return threadValue; } set { threadValue = value; } }
 
         /// <summary>
-        /// True while no worker thread is draining the queue; read and written from both the caller
-        /// and worker threads without a lock.
+        /// True while no worker thread is draining the queue; read and written under the queue's
+        /// lock, so an entry is never left queued without a worker.
         /// </summary>
         Boolean _freeEvent = true;
 
@@ -70,17 +70,16 @@ namespace LogLibrary
             Boolean res = ComparerMessage(message);
             if (!res)
             {
+                // A worker is started only when none is flagged as running; otherwise the queued
+                // entry waits for the running worker.
                 lock (Queue)
                 {
                     Queue.Enqueue(message);
+                    res = !_freeEvent;
+                    _freeEvent = false;
                 }
-
-                // A worker is started only when none is flagged as running; otherwise the queued
-                // entry waits for the running worker.
-                res = !_freeEvent;
                 if (!res)
                 {
-                    _freeEvent = false;
                     ThreadStarter();
                 }
             }
@@ -91,14 +90,11 @@ namespace LogLibrary
         /// </summary>
         private void ThreadStarter()
         {
-            // A thread that is still starting or has just finished is not Running, so a second
-            // worker may be created.
-            if (LogThread == null || LogThread.ThreadState != ThreadState.Running)
-            {
-                LogThread = new Thread(WorkWithQueue);
-                LogThread.Priority = ThreadPriority.Lowest;
-                LogThread.Start();
-            }
+            // Called only by the Write that claimed the free flag, so the previous worker has
+            // already left its loop.
+            LogThread = new Thread(WorkWithQueue);
+            LogThread.Priority = ThreadPriority.Lowest;
+            LogThread.Start();
         }
         
         /// <summary>
@@ -106,13 +102,18 @@ namespace LogLibrary
         /// </summary>
         private void WorkWithQueue()
         {
-            // Count is read outside the lock; the loop ends as soon as the queue looks empty, then
-            // the flag lets the next Write start a new worker.
-            while (Queue.Count > 0)
+            // The loop ends when the queue is empty; the flag set under the same lock lets the next
+            // Write start a new worker.
+            while (true)
             {
                 LogMessage message = null;
                 lock (Queue)
                 {
+                    if (Queue.Count == 0)
+                    {
+                        _freeEvent = true;
+                        break;
+                    }
                     message = Queue.Dequeue();
                 }
 
@@ -127,7 +128,6 @@ namespace LogLibrary
 
                 }
             }
-            _freeEvent = true;
         }
 
         static string sFileName;

@@ -37,7 +37,7 @@ namespace CommonLibrary.Components.Rss
                     RssItem rssItem = new RssItem();
                     rssItem.Title = "Mini Data Tools";
                     rssItem.Date = DateTime.Now;
-                    rssItem.Link = Constants.HomePage;
+                    rssItem.Link = UrlWithCulture.GetUrl(UrlWithCulture.UrlType.Home);
                     rssItem.Description = StringTranslator.Translate("No news today, perhaps the problem with the Internet.");
                     rssFeed.Items.Add(rssItem);
                 }
