@@ -198,6 +198,35 @@ namespace Tests
 
     public class WizardTests
     {
+        [Fact]
+        public void MainWindowKeepsItsPositionAndSizeWhenSet()
+        {
+            CommonSettings settings = BaseSettings<CommonSettings>.GetSettings();
+            settings.FormSavePositionSize = true;
+            Rectangle bounds = new Rectangle(30, 40, 700, 500);
+            try
+            {
+                using (BaseWizardForm form = new BaseWizardForm())
+                {
+                    form.Show();
+                    form.Bounds = bounds;
+                    form.Close();
+                }
+                Assert.Equal(bounds, settings.FormBounds);
+
+                using (BaseWizardForm form = new BaseWizardForm())
+                {
+                    form.Show();
+                    Assert.Equal(bounds, form.Bounds);
+                }
+            }
+            finally
+            {
+                settings.FormSavePositionSize = false;
+                settings.Save();
+            }
+        }
+
         private class FirstStep : ucStep
         {
         }
