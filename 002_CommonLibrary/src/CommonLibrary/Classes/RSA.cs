@@ -19,17 +19,17 @@ namespace CommonLibrary.Classes
 
         public static string UserName
         {
-            get { return IsRegistered ? GetLicence()[0] : StringTranslator.Translate("Unregistered"); }
+            get { return GetLicenceField(0, StringTranslator.Translate("Unregistered")); }
         }
 
         public static string Copies
         {
-            get { return IsRegistered ? GetLicence()[1] : "0"; }
+            get { return GetLicenceField(1, "0"); }
         }
 
         public static string Expired
         {
-            get { return IsRegistered ? GetLicence()[2] : "-"; }
+            get { return GetLicenceField(2, "-"); }
         }
 
         /// <summary>
@@ -59,6 +59,15 @@ namespace CommonLibrary.Classes
         private static string[] GetLicence()
         {
             return Verify(BaseSettings<LicenseSettings>.GetSettings().Key);
+        }
+
+        /// <summary>
+        /// A field of the kept licence, verified once, or the text given for an unregistered copy.
+        /// </summary>
+        private static string GetLicenceField(int index, string unregistered)
+        {
+            string[] licence = GetLicence();
+            return licence != null ? licence[index] : unregistered;
         }
 
         /// <summary>

@@ -36,7 +36,8 @@ namespace CommonLibrary.Components.Steps
 
         private void ShowState()
         {
-            if (RSA.IsRegistered)
+            bool registered = RSA.IsRegistered;
+            if (registered)
             {
                 this.lblState.Text = string.Format(StringTranslator.Translate("This copy is registered to {0}."), RSA.UserName);
             }
@@ -47,7 +48,7 @@ namespace CommonLibrary.Components.Steps
                     ? string.Format(StringTranslator.Translate("This copy is not registered. Days of the trial left: {0}."), daysLeft)
                     : StringTranslator.Translate("This copy is not registered, and its trial period is over.");
             }
-            this.llBuy.Visible = !RSA.IsRegistered;
+            this.llBuy.Visible = !registered;
         }
 
         private void llBuy_Click(object sender, EventArgs e)
