@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 
 namespace LogLibrary
 {
@@ -50,9 +51,9 @@ namespace LogLibrary
             }
             set
             {
-                // BaseDirectory normally ends with a separator, so "Logs" yields "<base>Logs"; an
-                // absolute value would still be prefixed.
-                logPath = String.Format("{0}{1}", AppDomain.CurrentDomain.BaseDirectory, value);
+                // A relative value such as "Logs" is taken under the application base directory;
+                // an absolute value, such as one read back from LogPath, is kept as it is.
+                logPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, value);
             }
         }
     }

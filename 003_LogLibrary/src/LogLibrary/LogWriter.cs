@@ -130,11 +130,11 @@ namespace LogLibrary
             }
         }
 
-        static string sFileName;
+        string sFileName;
 
-        static string sFilePath;
+        string sFilePath;
 
-        static string sTempDate;
+        string sTempDate;
 
         /// <summary>
         /// Work
@@ -142,7 +142,7 @@ namespace LogLibrary
         private void WriteFile(LogMessage message)
         {
             // Folder and file name are recomputed only when the short date string changes, i.e. on
-            // the first write of each day; the fields are static, so all writers share them.
+            // this writer's first write of each day.
             if (sTempDate != DateTime.Now.ToShortDateString())
             {
                 // Example for 5 March 2024: "<LogPath>\2024\03\" holding "05_03_2024.log".
