@@ -27,6 +27,7 @@ namespace Tests
             settings.UseReSize = false;
             settings.AutoWhiteBalance = false;
             target.SaveInTarget = false;
+            settings.ConfirmProgressCancel = true;
         }
 
         private static ucProgressStep.FileItem GetItem(string file)
@@ -55,9 +56,9 @@ namespace Tests
         {
             string photos = TestEnvironment.NewFolder();
             string output = TestEnvironment.NewFolder();
-            TestEnvironment.WriteRawPhoto(photos, "first.orf");
-            TestEnvironment.WriteRawPhoto(photos, "second.orf");
-            File.WriteAllText(Path.Combine(photos, "broken.orf"), string.Concat(Enumerable.Repeat("This is no raw photo. ", 100)));
+            TestEnvironment.WriteRawPhoto(photos, "first.cr2");
+            TestEnvironment.WriteRawPhoto(photos, "second.cr2");
+            File.WriteAllText(Path.Combine(photos, "broken.cr2"), string.Concat(Enumerable.Repeat("This is no raw photo. ", 100)));
             settings.UseReSize = true;
             settings.AbsoluteSize = true;
             settings.MaxSize = 100;
@@ -69,7 +70,9 @@ namespace Tests
                 Button next = TestEnvironment.Find<Button>(form, "btnNext");
                 next.PerformClick();
                 next.PerformClick();
-                TestEnvironment.CheckFolder(form, photos);
+                TreeNode folder = TestEnvironment.CheckFolder(form, photos);
+                folder.Expand();
+                Assert.Equal(new[] { "broken.cr2", "first.cr2", "second.cr2" }, folder.Nodes.Cast<TreeNode>().Select(n => n.Text).OrderBy(n => n));
                 next.PerformClick();
                 TestEnvironment.Find<TextBox>(form, "tbTargetFolder").Text = output;
                 TestEnvironment.Find<RadioButton>(form, "rbSaveInTarget").Checked = true;
@@ -82,9 +85,9 @@ namespace Tests
                 ListView rows = TestEnvironment.Find<ListView>(form, "lvProgress");
                 Dictionary<string, string> status = Enumerable.Range(0, rows.VirtualListSize)
                     .ToDictionary(i => rows.Items[i].Text, i => rows.Items[i].SubItems[3].Text);
-                Assert.Equal("Success", status["first.orf"]);
-                Assert.Equal("Success", status["second.orf"]);
-                Assert.Equal("Unsupported file format or not RAW file", status["broken.orf"]);
+                Assert.Equal("Success", status["first.cr2"]);
+                Assert.Equal("Success", status["second.cr2"]);
+                Assert.Equal("Unsupported file format or not RAW file", status["broken.cr2"]);
                 Assert.Equal(new[] { "first.jpg", "second.jpg" }, Directory.GetFiles(output).Select(Path.GetFileName).OrderBy(n => n));
                 using (Image image = Image.FromFile(Path.Combine(output, "first.jpg")))
                 {
@@ -95,6 +98,41 @@ namespace Tests
                 next.PerformClick();
                 Assert.Equal(output + Path.DirectorySeparatorChar, TestEnvironment.Find<Control>(form, "llTargetFolder").Text);
             }
+        }
+
+        [Fact]
+        public void StopWithoutConfirmationCancelsTheFilesNotYetStarted()
+        {
+            settings.ConfirmProgressCancel = false;
+            string folder = TestEnvironment.NewFolder();
+            ucProgressStep step = new ucProgressStep { Files = new[] { "a.cr2", "b.cr2", "c.cr2" }.Select(n => GetItem(TestEnvironment.WriteRawPhoto(folder, n))).ToList() };
+            using (BaseWizardForm form = TestEnvironment.ShowInWizard(step))
+            {
+                TestEnvironment.Find<Button>(step, "btnCancel").PerformClick();
+                TestEnvironment.WaitUntil(() => TestEnvironment.Find<Button>(form, "btnNext").Enabled);
+
+                Assert.Equal(new[] { "Canceled", "Wait" }, step.Files.Skip(1).Select(f => f.Status));
+                Assert.Equal("Convert is Cnacelled. Click Next to continue...", TestEnvironment.Find<Label>(form, "lblBottomText").Text);
+            }
+        }
+
+        [Fact]
+        public void ProgressStepShownAgainCountsFromTheFirstFile()
+        {
+            string folder = TestEnvironment.NewFolder();
+            ucProgressStep step = new ucProgressStep { Files = new[] { GetItem(TestEnvironment.WriteRawPhoto(folder, "photo.cr2")) }.ToList() };
+            using (BaseWizardForm form = TestEnvironment.ShowInWizard(step))
+            {
+                Button next = TestEnvironment.Find<Button>(form, "btnNext");
+                TestEnvironment.WaitUntil(() => next.Enabled);
+                next.PerformClick();
+                TestEnvironment.Find<Button>(form, "btnBack").PerformClick();
+                TestEnvironment.WaitUntil(() => next.Enabled);
+
+                Assert.Equal("1 of 1", TestEnvironment.Find<Label>(step, "lblProgress").Text);
+                Assert.Equal("Success", step.Files[0].Status);
+            }
+            Assert.True(File.Exists(Path.Combine(folder, "photo_1.jpg")));
         }
 
         [Fact]
@@ -157,7 +195,7 @@ namespace Tests
         public void APhotoWhoseNameIsTakenGetsTheNextCounter()
         {
             string folder = TestEnvironment.NewFolder();
-            string photo = TestEnvironment.WriteRawPhoto(folder, "photo.orf");
+            string photo = TestEnvironment.WriteRawPhoto(folder, "photo.cr2");
             File.WriteAllText(Path.Combine(folder, "photo.jpg"), "taken");
 
             Convert(photo, photo);
@@ -179,7 +217,7 @@ namespace Tests
             target.SaveInTarget = true;
             target.TargetFolder = TestEnvironment.NewFolder();
 
-            Convert(TestEnvironment.WriteRawPhoto(folder, "photo.orf"));
+            Convert(TestEnvironment.WriteRawPhoto(folder, "photo.cr2"));
 
             using (Image image = Image.FromFile(Path.Combine(target.TargetFolder, "photo." + extension)))
             {

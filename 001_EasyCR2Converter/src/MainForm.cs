@@ -13,7 +13,7 @@ namespace EasyCR2Converter
 
 	public class MainForm : BaseWizardForm
 	{
-		public const string EXTENSION = "*.ORF";
+		public const string EXTENSION = "*.CR2";
 
 		private ucWelcomeStep welcomeStep;
 

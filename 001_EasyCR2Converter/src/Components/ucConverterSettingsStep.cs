@@ -60,6 +60,7 @@ namespace EasyCR2Converter.Components
             // The dialog result is ignored; the advanced control saves its own limits.
             SettingsForm f = new SettingsForm(typeof(ucColorBalanceSettings));
             f.ShowDialog(FindForm());
+            f.Dispose();
         }
 
         private void ShowSaveParameters()
@@ -74,6 +75,7 @@ namespace EasyCR2Converter.Components
         {
             SettingsForm f = new SettingsForm(typeof(ucSaveSettings));
             f.ShowDialog(FindForm());
+            f.Dispose();
             // Refreshed after the dialog because it may have changed format or quality.
             ShowSaveParameters();
         }

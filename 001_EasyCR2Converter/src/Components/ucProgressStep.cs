@@ -129,6 +129,10 @@ namespace EasyCR2Converter.Components
             {
                 this.StepBottomText = StringTranslator.Translate("Convert is Cnacelled. Click Next to continue...");
             }
+            else if (e.Error != null)
+            {
+                this.StepBottomText = e.Error.Message;
+            }
             else {
                 this.StepBottomText = StringTranslator.Translate("Convert is complete. Click Next to continue...");
             }
@@ -182,8 +186,9 @@ namespace EasyCR2Converter.Components
         }
         public override void ShowStep()
         {
-            // Clears a previous cancel so the step can run again.
+            // Clears a previous cancel and count so the step can run again.
             isCanceled = false;
+            currentIndex = 0;
             this.StepBottomText = StringTranslator.Translate("Please wait while convert is performed");
             btnCancel.Text = BaseSettings<Settings>.GetSettings().ConfirmProgressCancel ? StringTranslator.Translate("&Stop") + " ..." : StringTranslator.Translate("&Stop");
 
@@ -211,16 +216,16 @@ namespace EasyCR2Converter.Components
         private void btnCancel_Click(object sender, EventArgs e)
         {
             // With confirmation on, stopping takes effect only after OK.
-            if (BaseSettings<Settings>.GetSettings().ConfirmProgressCancel)
-                if (MessageBox.Show(this, this.CloseConfirmationText, this.CloseConfirmationTitle, MessageBoxButtons.OKCancel) == DialogResult.OK)
-                {
-                    isCanceled = true;
-                    btnCancel.Enabled = false;
-                }
-                else
-                {
-                    return;
-                }
+            if (!BaseSettings<Settings>.GetSettings().ConfirmProgressCancel
+                || MessageBox.Show(this, this.CloseConfirmationText, this.CloseConfirmationTitle, MessageBoxButtons.OKCancel) == DialogResult.OK)
+            {
+                isCanceled = true;
+                btnCancel.Enabled = false;
+            }
+            else
+            {
+                return;
+            }
         }
         private string GetNewFileName(FileItem file)
         {
@@ -284,12 +289,13 @@ namespace EasyCR2Converter.Components
                     {
                         worker.ReportProgress(0);
                         Graphics gr = Graphics.FromImage(img);
+                        Bitmap stretched = BitmapStretchColorLevels.StretchColorLevel(img, ((Settings)BaseSettings<Settings>.GetSettings()).PixelsSaturatedToBlack, ((Settings)BaseSettings<Settings>.GetSettings()).PixelsSaturatedToWhite);
                         // Demo mode levels only the right half and draws a white line at the
                         // split. For a 4000 px wide image, columns 2000 onward change.
                         if (((Settings)BaseSettings<Settings>.GetSettings()).UseDemoMode)
                         {
                             gr.DrawImage(
-                            BitmapStretchColorLevels.StretchColorLevel(img, ((Settings)BaseSettings<Settings>.GetSettings()).PixelsSaturatedToBlack, ((Settings)BaseSettings<Settings>.GetSettings()).PixelsSaturatedToWhite),
+                            stretched,
                             new Rectangle(img.Width / 2, 0, img.Width / 2, img.Height), new Rectangle(img.Width / 2, 0, img.Width / 2, img.Height),
                             GraphicsUnit.Pixel);
                             gr.DrawLine(Pens.White, img.Width / 2, 0, img.Width / 2, img.Height);
@@ -297,10 +303,14 @@ namespace EasyCR2Converter.Components
                         else
                         {
                             gr.DrawImage(
-                            BitmapStretchColorLevels.StretchColorLevel(img, ((Settings)BaseSettings<Settings>.GetSettings()).PixelsSaturatedToBlack, ((Settings)BaseSettings<Settings>.GetSettings()).PixelsSaturatedToWhite),
+                            stretched,
                             new Rectangle(0, 0, img.Width, img.Height), new Rectangle(0, 0, img.Width, img.Height),
                             GraphicsUnit.Pixel);
                         }
+                        // The stretched copy is released unless it is img itself.
+                        if (stretched != img)
+                            stretched.Dispose();
+                        gr.Dispose();
                         worker.ReportProgress(0);
                     }
                     
@@ -311,7 +321,9 @@ namespace EasyCR2Converter.Components
                     if (((Settings)BaseSettings<Settings>.GetSettings()).UseReSize)
                     {
                         // ResizeImage returns a new bitmap, which replaces img for saving.
+                        Bitmap original = img;
                         img = ResizeImage(img);
+                        original.Dispose();
                     }
                     
 
@@ -340,6 +352,7 @@ namespace EasyCR2Converter.Components
                     myEncoderParameters.Param[0] = myEncoderParameter;
                     // Save Image
                     img.Save(newfilename, info, myEncoderParameters);
+                    myEncoderParameters.Dispose();
                     file.Status = StringTranslator.Translate("Success");
                     file.ImgIndex = 0;
                 }
@@ -348,6 +361,10 @@ namespace EasyCR2Converter.Components
                     Log.Write(e);
                     file.Status = e.Message;
                     file.ImgIndex = 1;
+                }
+                finally
+                {
+                    img.Dispose();
                 }
             }
             worker.ReportProgress(0);
@@ -400,9 +417,12 @@ namespace EasyCR2Converter.Components
                 btmSize.Width = Math.Max(1, btmSize.Width);
                 btmSize.Height = Math.Max(1, btmSize.Height);
                 Bitmap bitmap = new Bitmap(newSize.Width, newSize.Height);
-                Graphics gr = Graphics.FromImage(bitmap);
-                gr.FillRectangle(Brushes.White, 0, 0, newSize.Width, newSize.Height);
-                gr.DrawImage(new Bitmap(img, btmSize), border, border);
+                using (Graphics gr = Graphics.FromImage(bitmap))
+                using (Bitmap scaled = new Bitmap(img, btmSize))
+                {
+                    gr.FillRectangle(Brushes.White, 0, 0, newSize.Width, newSize.Height);
+                    gr.DrawImage(scaled, border, border);
+                }
                 
 
                 return bitmap;
