@@ -45,7 +45,7 @@ namespace Tests
         }
 
         [Fact]
-        public void SettingsDialogSavesItsPagesOnClosingAndOpensAgain()
+        public void SettingsDialogSavesItsPagesOnOkAndDiscardsThemOnCancel()
         {
             BaseSettings<CommonSettings>.GetSettings().FormSavePositionSize = false;
             using (SettingsForm form = new SettingsForm(typeof(ucCommonSettings)))
@@ -53,7 +53,7 @@ namespace Tests
                 form.Show();
                 Assert.Equal("Common Settings", form.Text);
                 TestEnvironment.Find<CheckBox>(form, "cbSavePositionSize").Checked = true;
-                form.Close();
+                TestEnvironment.Find<Button>(form, "btnOk").PerformClick();
             }
             Assert.True(BaseSettings<CommonSettings>.GetSettings().FormSavePositionSize);
 
@@ -63,8 +63,10 @@ namespace Tests
                 Assert.True(TestEnvironment.Find<CheckBox>(form, "cbSavePositionSize").Checked);
                 // The pages are listed in Index order, About last.
                 Assert.IsType<ucAboutSettings>(SettingsControls.GetSettingsControls().Values.Last());
-                form.Close();
+                TestEnvironment.Find<CheckBox>(form, "cbSavePositionSize").Checked = false;
+                TestEnvironment.Find<Button>(form, "btnCancel").PerformClick();
             }
+            Assert.True(BaseSettings<CommonSettings>.GetSettings().FormSavePositionSize);
             BaseSettings<CommonSettings>.GetSettings().FormSavePositionSize = false;
             BaseSettings<CommonSettings>.GetSettings().Save();
         }

@@ -143,14 +143,14 @@ namespace Tests
             using (BaseWizardForm form = TestEnvironment.ShowInWizard(step))
             using (Timer user = new Timer { Interval = 50 })
             {
-                // In the settings dialog the user picks GIF and closes it.
+                // In the settings dialog the user picks GIF and presses OK.
                 user.Tick += delegate
                 {
                     SettingsForm dialog = Application.OpenForms.OfType<SettingsForm>().FirstOrDefault();
                     if (dialog != null)
                     {
                         TestEnvironment.Find<ComboBox>(dialog, "cbFormat").SelectedItem = "GIF";
-                        dialog.Close();
+                        TestEnvironment.Find<Button>(dialog, "btnOk").PerformClick();
                     }
                 };
                 user.Start();

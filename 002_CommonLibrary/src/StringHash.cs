@@ -15,6 +15,7 @@ public static class StringHash
             // ASCII encoding turns non-ASCII characters into '?' before hashing.
             byte[] sourcebytes = System.Text.Encoding.ASCII.GetBytes(str);
             byte[] hashbyte = mD5.ComputeHash(sourcebytes);
+            mD5.Dispose();
             var sBuilder = new StringBuilder();
 
             // Loop through each byte of the hashed data 

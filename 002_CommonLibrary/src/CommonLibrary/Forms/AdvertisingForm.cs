@@ -84,11 +84,10 @@ namespace CommonLibrary.Forms
                         break;
                     }
                 }
-
-                pageLoaded = true;
             }
 
-            // The fade-in starts only after a load; otherwise the form closes.
+            // The fade-in starts only once the page carries the advert_pg marker; otherwise the form
+            // closes.
             if (pageLoaded)
             {
                 timer.Enabled = true;

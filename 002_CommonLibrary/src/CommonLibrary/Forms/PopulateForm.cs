@@ -39,7 +39,7 @@ namespace CommonLibrary.Forms
             btnCancel.Text = StringTranslator.Translate(btnCancel.Text);
             lblSearchText.Text = "...";
             lblFound.Text = string.Format(foundText, 0);
-            // Stays Cancel unless the worker finishes without being cancelled.
+            // Stays Cancel unless the worker finishes without being cancelled or failing.
             DialogResult = DialogResult.Cancel;
             FormClosing += PopulateForm_FormClosing;
             FileMask = fileMask;
@@ -79,7 +79,7 @@ namespace CommonLibrary.Forms
         }
         private void worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            if (!cancel)
+            if (!cancel && e.Error == null)
                 DialogResult = DialogResult.OK;
             Close();
         }

@@ -90,8 +90,8 @@ namespace CommonLibrary.Forms
                 this.pnlContent.BackColor = (f as BaseWizardForm).Wizard.StepBackground;
             }
 
-            // Both buttons only close the form, so saving happens here on any close: OK, Cancel,
-            // Escape or the close box.
+            // Both buttons close the form; the pages are saved on closing only after OK, so Cancel,
+            // Escape or the close box discard the changes.
             this.FormClosing += new FormClosingEventHandler(SettingsForm_FormClosing);
 
             this.btnCancel.Click += new EventHandler(btnCancel_Click);
@@ -122,6 +122,7 @@ namespace CommonLibrary.Forms
 
         void btnOk_Click(object sender, EventArgs e)
         {
+            this.DialogResult = DialogResult.OK;
             this.Close();
         }
 
@@ -220,7 +221,7 @@ namespace CommonLibrary.Forms
         void SettingsForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             Dictionary<Type, BaseSettingsControl> list = SettingsControls.GetSettingsControls();
-            if (list != null)
+            if (list != null && this.DialogResult == DialogResult.OK)
             {
                 // Pages save in dictionary order; an exception from one Save stops the remaining
                 // pages from saving.

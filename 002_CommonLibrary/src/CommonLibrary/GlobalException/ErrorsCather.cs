@@ -114,7 +114,7 @@ namespace CommonLibrary.GlobalException
             error.AppendLine(e.Exception.StackTrace);
             error.AppendLine("");
             error.AppendLine("---------- Target");
-            error.AppendLine(e.Exception.TargetSite.Name);
+            error.AppendLine(e.Exception.TargetSite != null ? e.Exception.TargetSite.Name : string.Empty);
             // Always passed true here, regardless of whether the application could continue.
             BugForm form = new BugForm(error.ToString(), true);
             form.ShowDialog();

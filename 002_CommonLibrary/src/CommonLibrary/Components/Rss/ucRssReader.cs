@@ -88,6 +88,7 @@ namespace CommonLibrary.Components.Rss
             {
                 titleBrush = Brushes.White;
                 descscriptionBrush = Brushes.White;
+                fillBrush.Dispose();
                 fillBrush = new TextureBrush(Resources.paper_fibers_yellow, WrapMode.Tile);
             }
 
@@ -106,6 +107,7 @@ namespace CommonLibrary.Components.Rss
                 e.Graphics.FillRectangle(fillBrush, r);
 
                 e.Graphics.DrawString(String.Format("{0}   {1}", rssItem.Date.ToLongDateString(), rssItem.Title), titleFont, titleBrush, tr, rs1);
+                rs1.Dispose();
 
                 // Starts 33 px down and is Height - 25 tall, which is 35 px at the 60 px panel
                 // height.
@@ -113,11 +115,16 @@ namespace CommonLibrary.Components.Rss
 
                 StringFormat rs = new StringFormat();
                 rs.Trimming = StringTrimming.Word;
-                e.Graphics.DrawString(rssItem.Description, new Font(Font.FontFamily, 8, FontStyle.Regular), descscriptionBrush, dr, rs);
+                using (Font descriptionFont = new Font(Font.FontFamily, 8, FontStyle.Regular))
+                    e.Graphics.DrawString(rssItem.Description, descriptionFont, descscriptionBrush, dr, rs);
+                rs.Dispose();
                 // A silver bottom line and a light top line separate stacked items.
                 e.Graphics.DrawLine(Pens.Silver, r.Left, r.Top + r.Height - 1, r.Width, r.Top + r.Height - 1);
                 e.Graphics.DrawLine(Pens.WhiteSmoke, r.Left, r.Top , r.Width, r.Top );
             }
+            // The brush and font are made anew for each repaint, so they are released here.
+            fillBrush.Dispose();
+            titleFont.Dispose();
         }
 
         private void pnlItem_Click(object sender, EventArgs e)
