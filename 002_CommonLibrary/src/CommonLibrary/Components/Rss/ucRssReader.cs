@@ -115,8 +115,8 @@ namespace CommonLibrary.Components.Rss
 
                 StringFormat rs = new StringFormat();
                 rs.Trimming = StringTrimming.Word;
-                using (Font descriptionFont = new Font(Font.FontFamily, 8, FontStyle.Regular))
-                    e.Graphics.DrawString(rssItem.Description, descriptionFont, descscriptionBrush, dr, rs);
+                // The description uses the same font as the title.
+                e.Graphics.DrawString(rssItem.Description, titleFont, descscriptionBrush, dr, rs);
                 rs.Dispose();
                 // A silver bottom line and a light top line separate stacked items.
                 e.Graphics.DrawLine(Pens.Silver, r.Left, r.Top + r.Height - 1, r.Width, r.Top + r.Height - 1);
