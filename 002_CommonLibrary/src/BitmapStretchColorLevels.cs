@@ -135,7 +135,7 @@ public static class BitmapStretchColorLevels
             {
                 // Linear map with rounding. With min 50 and max 200, level 125 gives 75*255/150 +
                 // 0.5 = 128.
-                table[k] = (byte)((double)((k - min) * 255) / (double)(max - min) + 0.5);
+                table[k] = (byte)((double)((k - min) * 255) / (max - min) + 0.5);
             }
             // Levels at or above max saturate to 255.
             for (k = max; k < 256; k++)

@@ -82,7 +82,7 @@ namespace EasyCR2Converter.Components
                 // background.
                 if (e.Item.ImageIndex == 3)
                 {
-                    e.Item.BackColor = Color.FromArgb(System.Convert.ToInt32(0xE9), System.Convert.ToInt32(0xFF), System.Convert.ToInt32(0xE0));
+                    e.Item.BackColor = Color.FromArgb(0xE9, 0xFF, 0xE0);
                 }
             }
             else
@@ -141,11 +141,11 @@ namespace EasyCR2Converter.Components
         private void worker_DoWork(object sender, DoWorkEventArgs e)
         {
             // Save quality is clamped to 1..100. A setting of 0 becomes 1 and 150 becomes 100.
-            compression = Math.Max(1, ((Settings)BaseSettings<Settings>.GetSettings()).SaveQuality);
+            compression = Math.Max(1, BaseSettings<Settings>.GetSettings().SaveQuality);
             if (compression > 100) compression = 100;
             // The format name is parsed case-insensitively. An unknown name throws here, before
             // any file is touched.
-            savetype = (SupportedImageFormat.SupportedImageTypes)Enum.Parse(typeof(SupportedImageFormat.SupportedImageTypes), ((Settings)BaseSettings<Settings>.GetSettings()).SaveImageFormat, true);
+            savetype = (SupportedImageFormat.SupportedImageTypes)Enum.Parse(typeof(SupportedImageFormat.SupportedImageTypes), BaseSettings<Settings>.GetSettings().SaveImageFormat, true);
             extension = SupportedImageFormat.GetExtension(savetype);
             // Each file is marked in process and reported before conversion. A cancel or trial
             // expiry seen afterwards marks only the next file as Canceled and ends the loop, so
@@ -285,14 +285,14 @@ namespace EasyCR2Converter.Components
             {
                 try
                 {
-                    if (((Settings)BaseSettings<Settings>.GetSettings()).AutoWhiteBalance)
+                    if (BaseSettings<Settings>.GetSettings().AutoWhiteBalance)
                     {
                         worker.ReportProgress(0);
                         Graphics gr = Graphics.FromImage(img);
-                        Bitmap stretched = BitmapStretchColorLevels.StretchColorLevel(img, ((Settings)BaseSettings<Settings>.GetSettings()).PixelsSaturatedToBlack, ((Settings)BaseSettings<Settings>.GetSettings()).PixelsSaturatedToWhite);
+                        Bitmap stretched = BitmapStretchColorLevels.StretchColorLevel(img, BaseSettings<Settings>.GetSettings().PixelsSaturatedToBlack, BaseSettings<Settings>.GetSettings().PixelsSaturatedToWhite);
                         // Demo mode levels only the right half and draws a white line at the
                         // split. For a 4000 px wide image, columns 2000 onward change.
-                        if (((Settings)BaseSettings<Settings>.GetSettings()).UseDemoMode)
+                        if (BaseSettings<Settings>.GetSettings().UseDemoMode)
                         {
                             gr.DrawImage(
                             stretched,
@@ -318,7 +318,7 @@ namespace EasyCR2Converter.Components
                     SetPropertyItemString(img, "EasyCR2Converter");
                     
 
-                    if (((Settings)BaseSettings<Settings>.GetSettings()).UseReSize)
+                    if (BaseSettings<Settings>.GetSettings().UseReSize)
                     {
                         // ResizeImage returns a new bitmap, which replaces img for saving.
                         Bitmap original = img;
@@ -376,8 +376,8 @@ namespace EasyCR2Converter.Components
         public static Bitmap ResizeImage(Bitmap img)
         {
             Size newSize = img.Size;
-            int MaxPixelsOut = ((Settings)BaseSettings<Settings>.GetSettings()).MaxSize;
-            if (((Settings)BaseSettings<Settings>.GetSettings()).AbsoluteSize)
+            int MaxPixelsOut = BaseSettings<Settings>.GetSettings().MaxSize;
+            if (BaseSettings<Settings>.GetSettings().AbsoluteSize)
             {
                 if (newSize.Width <= newSize.Height)
                 {
@@ -398,15 +398,15 @@ namespace EasyCR2Converter.Components
             {
                 // Multiplies before dividing so small percentages keep precision. For example,
                 // 3000 px at 25% gives 750.
-                newSize.Width = newSize.Width * ((Settings)BaseSettings<Settings>.GetSettings()).Percentage / 100;
-                newSize.Height = newSize.Height * ((Settings)BaseSettings<Settings>.GetSettings()).Percentage / 100;
+                newSize.Width = newSize.Width * BaseSettings<Settings>.GetSettings().Percentage / 100;
+                newSize.Height = newSize.Height * BaseSettings<Settings>.GetSettings().Percentage / 100;
             }
             // Bitmap needs positive sizes. A 3 px side at 10% would otherwise become 0.
             newSize.Width = Math.Max(1, newSize.Width);
             newSize.Height = Math.Max(1, newSize.Height);
 
             Size btmSize = newSize;
-            int border = ((Settings)BaseSettings<Settings>.GetSettings()).Border;
+            int border = BaseSettings<Settings>.GetSettings().Border;
             if (border > 0)
             {
                 // The border is taken from inside the target size, so the output stays newSize.

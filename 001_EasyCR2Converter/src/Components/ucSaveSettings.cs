@@ -63,7 +63,7 @@ namespace EasyCR2Converter.Components
 
 			// The quality box accepts 1-100. A stored SaveQuality outside that range makes this
 			// assignment throw.
-			this.nCompression.Value = (decimal)BaseSettings<Settings>.GetSettings().SaveQuality;
+			this.nCompression.Value = BaseSettings<Settings>.GetSettings().SaveQuality;
 
 			base.Load();
 		}

@@ -88,7 +88,7 @@ namespace CommonLibrary.Forms
             FilesSize += fileInfo.Length;
             // If T is not a FileRecordBase, ff is null and the assignments below throw.
             T f = (T)Activator.CreateInstance(typeof(T));
-            FileRecordBase ff = (object)f as FileRecordBase;
+            FileRecordBase ff = f as FileRecordBase;
             ff.Extension = fileInfo.Extension;
             ff.Length = fileInfo.Length;
             ff.Name = fileInfo.Name;
