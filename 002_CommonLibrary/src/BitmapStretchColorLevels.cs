@@ -22,12 +22,8 @@ public static class BitmapStretchColorLevels
         //    double pixelsSaturatedToWhite
         public Bitmap Correct(Bitmap bitmap, double pixelsSaturatedToBlack, double pixelsSaturatedToWhite)
         {
-            Bitmap result = bitmap;
             this.width = bitmap.Width;
             this.height = bitmap.Height;
-
-            double pixelsToBlack = pixelsSaturatedToBlack;
-            double pixelsToWhite = pixelsSaturatedToWhite;
 
             int width = 0, height = 0, size = 0;
 
@@ -37,19 +33,17 @@ public static class BitmapStretchColorLevels
             height = bitmap.Height;
 
             // An out-of-range percentage returns the same instance untouched.
-            if (0.0>pixelsToBlack|| 100.0<=pixelsToBlack|| 0 >pixelsToWhite || 100.0<=pixelsToWhite) {
+            if (0.0>pixelsSaturatedToBlack|| 100.0<=pixelsSaturatedToBlack|| 0 >pixelsSaturatedToWhite || 100.0<=pixelsSaturatedToWhite) {
                 return bitmap;
             }
 
             size = width * height;
 
             // Percentages become pixel counts, truncated: 10000 pixels at 1.5% gives 150.
-            colorbalance_rgb_u8(data, size, (int)(size * ( pixelsToBlack / 100.0)),
-                    (int)(size * ( pixelsToWhite / 100.0)));
+            colorbalance_rgb_u8(data, size, (int)(size * ( pixelsSaturatedToBlack / 100.0)),
+                    (int)(size * ( pixelsSaturatedToWhite / 100.0)));
 
-            result = bitmap.FromByteArray(data);
-
-            return result;
+            return bitmap.FromByteArray(data);
         }
 
         void colorbalance_rgb_u8(byte[] data, int size, int nb_min, int nb_max)

@@ -30,7 +30,6 @@ namespace EasyCR2Converter.Components
 			this.lblSaveFormat.Text = StringTranslator.Translate(this.lblSaveFormat.Text);
 			this.lblPercent.Text = StringTranslator.Translate(this.lblPercent.Text);
 
-			string savedExt = BaseSettings<Settings>.GetSettings().SaveImageFormat.ToLower();
 			// The combo box is Sorted, so item order is alphabetical rather than enum order. Load
 			// therefore finds the item by name, not by enum value.
 			foreach (string sExt in Enum.GetNames(typeof(SupportedImageFormat.SupportedImageTypes)))

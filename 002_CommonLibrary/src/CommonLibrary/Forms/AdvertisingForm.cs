@@ -68,13 +68,10 @@ namespace CommonLibrary.Forms
 
         private void webBrowser_DocumentCompleted(object sender, WebBrowserDocumentCompletedEventArgs e)
         {
-            HtmlDocument webDocument = webBrowser.Document;
-            HtmlElementCollection tags;
-            tags = webDocument.GetElementsByTagName("meta");
+            HtmlElementCollection tags = webBrowser.Document.GetElementsByTagName("meta");
             foreach (HtmlElement obj in tags)
             {
-                string name;
-                name = obj.GetAttribute("name");
+                string name = obj.GetAttribute("name");
 
                 if (!String.IsNullOrEmpty(name))
                 {
