@@ -7,7 +7,7 @@ namespace EasyCR2Converter.Components
     public partial class ucColorBalanceSettings : BaseSettingsControl, IBaseSettingsControl
     {
         /// <summary>
-        /// Reset to default uses literals of the same values, so change both places together.
+        /// The values that Reset to default restores.
         /// </summary>
         private const double defmin = 0.5;
         private const double defmax = 1;
@@ -29,8 +29,8 @@ namespace EasyCR2Converter.Components
         private void llResetToDefault_Click(object sender, EventArgs e)
         {
             // Matches the designer's starting values of 0.5 and 1.0.
-            udMin.Value = (decimal)0.5;
-            udMax.Value = 1;
+            udMin.Value = (decimal)defmin;
+            udMax.Value = (decimal)defmax;
         }
 
         private void udMin_ValueChanged(object sender, EventArgs e)
