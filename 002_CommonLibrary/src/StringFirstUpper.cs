@@ -1,4 +1,4 @@
-public static class StringFirstUppercs
+public static class StringFirstUpper
 {
     public static string ToFirstUpper(this string str)
     {
