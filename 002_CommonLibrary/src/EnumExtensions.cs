@@ -11,10 +11,10 @@ public static class EnumExtensions
         }
 
         Convert.ToUInt64(value); // just call it to check IConvertible is supported
-        ulong num = Convert.ToUInt64(value);
-        ulong num2 = Convert.ToUInt64(variable);
+        ulong valueBits = Convert.ToUInt64(value);
+        ulong variableBits = Convert.ToUInt64(variable);
 
         // True only if every bit of value is also set in variable, so a zero flag always matches.
-        return (num2 & num) == num;
+        return (variableBits & valueBits) == valueBits;
     }
 }

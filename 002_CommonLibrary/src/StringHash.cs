@@ -11,11 +11,11 @@ public static class StringHash
         string result = string.Empty;
         if (!string.IsNullOrEmpty(str))
         {
-            System.Security.Cryptography.MD5 mD5 = System.Security.Cryptography.MD5.Create();
+            System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create();
             // ASCII encoding turns non-ASCII characters into '?' before hashing.
             byte[] sourcebytes = System.Text.Encoding.ASCII.GetBytes(str);
-            byte[] hashbyte = mD5.ComputeHash(sourcebytes);
-            mD5.Dispose();
+            byte[] hashbyte = md5.ComputeHash(sourcebytes);
+            md5.Dispose();
             var sBuilder = new StringBuilder();
 
             // Loop through each byte of the hashed data 

@@ -63,21 +63,21 @@ namespace EasyCR2Converter.Components
             // In virtual mode an item must be supplied for every requested index. Out-of-range
             // indexes get a blank row with the same four cells.
             e.Item = new ListViewItem();
-            FileItem tempFile = null;
+            FileItem file = null;
             if (e.ItemIndex < Files.Count && e.ItemIndex >= 0)
             {
                 lock (Files)
                 {
-                    tempFile = Files[e.ItemIndex];
+                    file = Files[e.ItemIndex];
                 }
             }
-            if (tempFile != null)
+            if (file != null)
             {
-                e.Item.Text = tempFile.Name;
-                e.Item.SubItems.Add(tempFile.Path);
-                e.Item.SubItems.Add(tempFile.Length.ToString());
-                e.Item.SubItems.Add(tempFile.Status);
-                e.Item.ImageIndex = tempFile.ImgIndex;
+                e.Item.Text = file.Name;
+                e.Item.SubItems.Add(file.Path);
+                e.Item.SubItems.Add(file.Length.ToString());
+                e.Item.SubItems.Add(file.Status);
+                e.Item.ImageIndex = file.ImgIndex;
                 // Index 3 is the in-process icon in tempList, and that row gets a tinted
                 // background.
                 if (e.Item.ImageIndex == 3)
@@ -150,16 +150,16 @@ namespace EasyCR2Converter.Components
             // Each file is marked in process and reported before conversion. A cancel or trial
             // expiry seen afterwards marks only the next file as Canceled and ends the loop, so
             // later files keep their Wait status.
-            foreach (var tmpfile in Files)
+            foreach (var file in Files)
             {
                 try
                 {
                     if (!isCanceled)
                     {
-                        tmpfile.ImgIndex = 3;
-                        tmpfile.Status = StringTranslator.Translate("In Process");
+                        file.ImgIndex = 3;
+                        file.Status = StringTranslator.Translate("In Process");
                         worker.ReportProgress(0);
-                        Convert(tmpfile);
+                        Convert(file);
                         // The trial check runs only while not already canceled, and its result
                         // becomes the cancel flag.
                         if (!isCanceled)
@@ -167,7 +167,7 @@ namespace EasyCR2Converter.Components
                     }
                     else
                     {
-                        tmpfile.Status = StringTranslator.Translate("Canceled");
+                        file.Status = StringTranslator.Translate("Canceled");
                         break;
                     }
 
@@ -175,8 +175,8 @@ namespace EasyCR2Converter.Components
                 catch (Exception ex)
                 {
                     Log.Write(ex, Log.LogLevels.Error);
-                    tmpfile.Status = ex.Message;
-                    tmpfile.ImgIndex = 1;
+                    file.Status = ex.Message;
+                    file.ImgIndex = 1;
                 }
                 // Advances after every processed or failed file, so the count reaches Files.Count
                 // at the end. It does not advance for the canceled file because of the break.

@@ -86,13 +86,13 @@ namespace CommonLibrary.Forms
         private void AddFile(string key, FileInfo fileInfo)
         {
             FilesSize += fileInfo.Length;
-            // If T is not a FileRecordBase, ff is null and the assignments below throw.
+            // If T is not a FileRecordBase, record is null and the assignments below throw.
             T f = (T)Activator.CreateInstance(typeof(T));
-            FileRecordBase ff = f as FileRecordBase;
-            ff.Extension = fileInfo.Extension;
-            ff.Length = fileInfo.Length;
-            ff.Name = fileInfo.Name;
-            ff.Path = fileInfo.DirectoryName;
+            FileRecordBase record = f as FileRecordBase;
+            record.Extension = fileInfo.Extension;
+            record.Length = fileInfo.Length;
+            record.Name = fileInfo.Name;
+            record.Path = fileInfo.DirectoryName;
             Files.Add(key, f);
         }
         private void worker_DoWork(object sender, DoWorkEventArgs e)
