@@ -222,10 +222,6 @@ namespace EasyCR2Converter.Components
                 isCanceled = true;
                 btnCancel.Enabled = false;
             }
-            else
-            {
-                return;
-            }
         }
         private string GetNewFileName(FileItem file)
         {
